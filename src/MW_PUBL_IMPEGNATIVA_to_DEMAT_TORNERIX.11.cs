@@ -51,9 +51,9 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				// The quantity search starts two levels above the service, at the node that
 				// contains the current item. A service with fewer than two ancestors leaves the
 				// quantity empty, and the empty value later becomes 1.
-				parentNav = XmlQueryRuntime.SyncToNavigator(parentNav, serviceIter.Current);
+				parentNav = SyncToNavigator(parentNav, serviceIter.Current);
 				if (parentNav.MoveToParent()) {
-					grandParentNav = XmlQueryRuntime.SyncToNavigator(grandParentNav, parentNav);
+					grandParentNav = SyncToNavigator(grandParentNav, parentNav);
 					if (grandParentNav.MoveToParent()) {
 						bool found = false;
 						groupIter.Create(grandParentNav, runtime.GetAtomizedName(7), runtime.GetAtomizedName(1));
@@ -67,10 +67,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 								while (!found && subEntryIter.MoveNext()) {
 									conditionIter.Create(subEntryIter.Current, runtime.GetAtomizedName(75), runtime.GetAtomizedName(1));
 									while (!found && conditionIter.MoveNext()) {
-										conditionAttr = XmlQueryRuntime.SyncToNavigator(conditionAttr, conditionIter.Current);
+										conditionAttr = SyncToNavigator(conditionAttr, conditionIter.Current);
 										if (conditionAttr.MoveToAttribute(runtime.GetAtomizedName(76), runtime.GetAtomizedName(1))) {
 											string conditionValue = conditionAttr.Value;
-											serviceAttr = XmlQueryRuntime.SyncToNavigator(serviceAttr, serviceIter.Current);
+											serviceAttr = SyncToNavigator(serviceAttr, serviceIter.Current);
 											// The service attribute is re-read for every
 											// condition, and a missing attribute counts as the
 											// empty string. So a condition whose attribute is

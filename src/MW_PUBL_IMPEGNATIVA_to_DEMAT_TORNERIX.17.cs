@@ -369,7 +369,7 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				// This is the optional diagnosis reason, as an RSON observation with the ICD-9CM
 				// code and description taken from the parameters. It sits before the supply
 				// relationship, so it precedes it in the output.
-				if (aicCodeRtf.Value.Length == 13967056 && !string.Equals(DescrizioneDiagnosi.Value, "")) {
+				if (!string.Equals(DescrizioneDiagnosi.Value, "")) {
 					output.WriteStartElementUnchecked("p", "entryRelationship", "urn:hl7-org:v3epre");
 					output.WriteStartAttributeUnchecked("typeCode");
 					output.WriteStringUnchecked("RSON");

@@ -42,7 +42,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
 		XPathNavigator node = null;
 		// SyncToNavigator reuses or clones into node, so the MoveToRoot below does not move
 		// contextNode, which the later lookups still start from.
-		node = XmlQueryRuntime.SyncToNavigator(node, contextNode);
+		node = SyncToNavigator(node, contextNode);
 		node.MoveToRoot();
 
 		content = "";

@@ -27,7 +27,7 @@ namespace OStoX {
             // parameter is added or renamed, edit this declaration, this call and the overload
             // below together. Otherwise one overload will pass a value into the wrong slot of the
             // same type.
-            ApplyDocumentTemplate(
+            global::MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ah(
                 runtime, 
                 contextNode, 
                 codeSystemVersion_catalogo_locale_prestazioni, 
@@ -127,7 +127,7 @@ namespace OStoX {
             // after it keeps the same positional order as the call to ApplyDocumentTemplate above.
             // Moving classCode or any later argument shifts every following value into a
             // neighbouring slot of the same type, and nothing fails at compile time.
-            ApplyClassCodeTemplate(
+            global::MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WritePrestazioneEntries(
                 runtime, 
                 contextNode, 
                 classCode, 

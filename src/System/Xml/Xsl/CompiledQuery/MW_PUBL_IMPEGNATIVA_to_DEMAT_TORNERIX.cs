@@ -1,4 +1,3 @@
-namespace System.Xml.Xsl.CompiledQuery {
     using System;
     using System.Xml;
     using System.Xml.Schema;
@@ -202,4 +201,3 @@ namespace System.Xml.Xsl.CompiledQuery {
             }
         }
     }
-}
