@@ -1,5 +1,4 @@
 using System.Xml.XPath;
-using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
