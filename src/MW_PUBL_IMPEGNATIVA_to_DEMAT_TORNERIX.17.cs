@@ -302,6 +302,8 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				// stays empty.
 				if (aicCodeRtf.Value.Length > 0) {
 					output.WriteStartElement("p", "code", "urn:hl7-org:v3epre");
+					// The checked start above keeps only the last value of a repeated attribute,
+					// so the second codeSystem below replaces this empty one.
 					output.WriteStartAttributeUnchecked("codeSystem");
 					output.WriteStringUnchecked("");
 					output.WriteEndAttributeUnchecked();

@@ -22,6 +22,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         // prescriptions with the same barcode get identical section ids.
         output.WriteStringUnchecked("2.16.840.1.113883.2.9.4.3.8");
         output.WriteEndAttributeUnchecked();
+        // The checked start above keeps only the last value of a repeated attribute, so the
+        // barcode written next replaces this empty extension.
         output.WriteStartAttributeUnchecked("extension");
         output.WriteStringUnchecked("");
         output.WriteEndAttributeUnchecked();
