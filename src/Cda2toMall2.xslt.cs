@@ -75,7 +75,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartRoot();
-        bb(runtime, runtime.ExternalContext.DefaultDataSource);
+        WriteClinicalDocuments(runtime, runtime.ExternalContext.DefaultDataSource);
         output.WriteEndRoot();
     }
 }

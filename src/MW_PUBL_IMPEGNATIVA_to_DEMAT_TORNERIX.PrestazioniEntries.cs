@@ -48,7 +48,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
         int xsltver = 0;
 
         // Each matching child of the input is scanned, and each matching child inside it is one
-        // prescribed service. If either level is empty, nothing is written and ao is never called.
+        // prescribed service. If either level is empty, nothing is written and WriteDiagnosisAndAccessTemplate is never called.
         _pres_leaf_lib.Create(input, runtime.GetAtomizedName(18), runtime.GetAtomizedName(1));
         while (true)
         {
@@ -76,7 +76,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 System.Xml.XPath.XPathNavigator tmpRVar0 = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(xsltver)), "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNA" +
                     "TIVA_to_DEMAT_TORNERIX.xsl");
                 // This builds the per-service reference id written into originalText, for example
-                // "prest_4" for the fourth service. It is also passed on to ao, so the later step
+                // "prest_4" for the fourth service. It is also passed on to WriteDiagnosisAndAccessTemplate, so the later step
                 // can point at the same text.
                 System.Xml.XPath.XPathNavigator tmpRVar1 = runtime.TextRtfConstruction(("prest_" + tmpRVar0.Value), "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNA" +
                         "TIVA_to_DEMAT_TORNERIX.xsl");
@@ -446,13 +446,13 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 System.Xml.XPath.XPathNavigator tmpRVar14 = runtime.TextRtfConstruction(tmpCARVar5, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNA" +
                         "TIVA_to_DEMAT_TORNERIX.xsl");
 
-                // Only the first child of this kind is read, and a missing one passes "" to ao.
+                // Only the first child of this kind is read, and a missing one passes "" to WriteDiagnosisAndAccessTemplate.
                 _ProvenienzaCodice.Create(_prestazione.Current, runtime.GetAtomizedName(71), runtime.GetAtomizedName(1));
-                // ao writes the rest of the observation's content while this observation and its
+                // WriteDiagnosisAndAccessTemplate writes the rest of the observation's content while this observation and its
                 // entry are still open. It must leave the writer at the same nesting depth,
                 // because the two closing calls below assume exactly these two elements are open.
                 // The argument order is positional and does not follow the parameter order of this
-                // method, so keep it in step with ao's signature.
+                // method, so keep it in step with WriteDiagnosisAndAccessTemplate's signature.
                 WriteDiagnosisAndAccessTemplate(runtime, tmpRVar12, tmpRVar11, tmpRVar13, tmpRVar9, tmpRVar8, tmpRVar6, tmpRVar5, tmpRVar14, runtime.TextRtfConstruction(((_ProvenienzaCodice.MoveNext() == true) ? _ProvenienzaCodice.Current.Value : ""), "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNA" +
                         "TIVA_to_DEMAT_TORNERIX.xsl"), tmpRVar3, tmpRVar2, tmpRVar1, tmpRVar0, codesystem_esenzione, codice_esenzione, codice_nazionale_esenzione, codice_regionale_esenzione, otto_per_regione, descrizione_mw_esenzione, codice_mw_esenzione, riquadro_numero_esenzione, barcode, assistito_regione, tipo_di_prescrizione, CodDiagnosi, DescrizioneDiagnosi, motivo, sintesi, tipo_impegnativa, titolare_codice_fiscale, code_specializzazione_displayname, code_specializzazione, referring_doctor_contratto, medico_codice_fiscale, medico_codice_regionale_mmg, offset_rispetto_ora_di_greenwich, ora_compilazione, data_compilazione, confidentiality_code, urgenza_della_prestazione_translation_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_codice, tipologia_della_ricetta_amb_dom, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_codice, tipologia_della_prescrizione_descrizione, tipologia_della_prescrizione_codice, OID_HL7_IT_codeSystem_note_AIFA, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codice_fiscale, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_farmaceutica, catalogo_accertamenti_versione, catalogo_accertamenti_nome, descrizione_generatore_identificativo_impegnativa, id_univoco_delle_revisioni, id_univoco_del_documento, nome_regione, codice_asl_di_convenzione, codice_regione_di_convenzione, assistito_provincia, assistito_asl);
                 // This closes the observation.

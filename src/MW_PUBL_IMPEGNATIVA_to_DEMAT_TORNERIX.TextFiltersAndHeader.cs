@@ -13,7 +13,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   /// number of matches. Example: "a-b-c" with "-" to "/" writes "a/b/c". Inserted sTo text is never
   /// rescanned, because only the part after the match is passed on.
   /// </summary>
-  private static void c(XmlQueryRuntime runtime, IList<XPathItem> sString, string sFrom, string sTo)
+  private static void WriteReplaced(XmlQueryRuntime runtime, IList<XPathItem> sString, string sFrom, string sTo)
   {
     XmlQueryOutput output = runtime.Output;
     XmlQueryItemSequence tmp = (XmlQueryItemSequence) null;
@@ -23,31 +23,31 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
       output.WriteString(sTo);
       XmlQueryRuntime runtime1 = runtime;
       tmp = XmlQueryItemSequence.CreateOrReuse(tmp, (XPathItem) XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 0, runtime));
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.c(runtime1, (IList<XPathItem>) tmp, sFrom, sTo);
+      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteReplaced(runtime1, (IList<XPathItem>) tmp, sFrom, sTo);
     }
     else
       output.WriteString(XsltConvert.ToString(sString));
   }
 
   /// <summary>
-  /// Entry point for a single node. Its text is filtered through e, starting from an empty prefix.
+  /// Entry point for a single node. Its text is filtered through WriteAlphanumericRest, starting from an empty prefix.
   /// </summary>
-  private static void d(XmlQueryRuntime runtime, XPathNavigator str)
+  private static void WriteAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str)
   {
     XmlQueryOutput output = runtime.Output;
     XmlQueryRuntime runtime1 = runtime;
     string filePrefix = "";
     XmlQueryNodeSequence tmp = (XmlQueryNodeSequence) null;
     tmp = XmlQueryNodeSequence.CreateOrReuse(tmp, str);
-    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.e(runtime1, filePrefix, (IList<XPathItem>) tmp);
+    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteAlphanumericRest(runtime1, filePrefix, (IList<XPathItem>) tmp);
   }
 
   /// <summary>
   /// Builds a filtered copy of str one character at a time. The first character (XPath substring is
-  /// 1-based) goes through f and its result is added to prefisso, and the rest is passed on.
+  /// 1-based) goes through WriteIfAlphanumeric and its result is added to prefisso, and the rest is passed on.
   /// Example: "AB-12 c!" becomes "AB12 c".
   /// </summary>
-  private static void e(XmlQueryRuntime runtime, string prefisso, IList<XPathItem> str)
+  private static void WriteAlphanumericRest(XmlQueryRuntime runtime, string prefisso, IList<XPathItem> str)
   {
     XmlQueryOutput output = runtime.Output;
     XsltLibrary xsltFunctions = runtime.XsltFunctions;
@@ -67,18 +67,18 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     {
       XmlQueryRuntime runtime1 = runtime;
       string prefisso1 = prefisso;
-      // Output is redirected into a temporary text fragment, so f's write is captured as a string
+      // Output is redirected into a temporary text fragment, so WriteIfAlphanumeric's write is captured as a string
       // and does not go into the document. EndRtfConstruction below restores the real output.
       // Nothing reaches the document until the remainder is empty.
       runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out output);
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.f(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
+      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteIfAlphanumeric(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
       string prefisso2 = prefisso1 + runtime.EndRtfConstruction(out output).Value;
       tmp2 = XmlQueryItemSequence.CreateOrReuse(tmp2, (XPathItem) XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 0, runtime));
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.e(runtime1, prefisso2, (IList<XPathItem>) tmp2);
+      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteAlphanumericRest(runtime1, prefisso2, (IList<XPathItem>) tmp2);
     }
   }
 
-  private static void f(XmlQueryRuntime runtime, string carattere)
+  private static void WriteIfAlphanumeric(XmlQueryRuntime runtime, string carattere)
   {
     XmlQueryOutput xqyOutput = runtime.Output;
     // A character is kept only if it occurs in this set: space, ASCII digits and ASCII letters.
@@ -92,7 +92,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   /// XPath positions). Only the first node is read. Positions 5 and 8 are skipped without checking
   /// what they hold, and anything past position 10, such as a time part, is ignored.
   /// </summary>
-  private static void g(XmlQueryRuntime runtime, IList<XPathNavigator> data_mw)
+  private static void WriteCompactDate(XmlQueryRuntime runtime, IList<XPathNavigator> data_mw)
   {
     XmlQueryOutput xqyOutput = runtime.Output;
     int index = -1;
@@ -120,7 +120,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   /// "0905", because substring past the end yields nothing. An empty or missing value writes
   /// nothing.
   /// </summary>
-  private static void h(XmlQueryRuntime runtime, IList<XPathNavigator> ora_mw)
+  private static void WriteCompactTime(XmlQueryRuntime runtime, IList<XPathNavigator> ora_mw)
   {
     XmlQueryOutput xqyOutput = runtime.Output;
     int index = -1;
@@ -141,23 +141,23 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   }
 
   /// <summary>
-  /// This is the same filtering as d, but for a node list. XsltConvert.ToString reads only the
+  /// This is the same filtering as WriteAlphanumeric, but for a node list. XsltConvert.ToString reads only the
   /// first node's text, so later nodes never contribute. After the first step the remainder is
   /// passed on as an atomic string.
   /// </summary>
-  private static void i(XmlQueryRuntime runtime, IList<XPathNavigator> str)
+  private static void WritePrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str)
   {
     XmlQueryOutput output = runtime.Output;
     XmlQueryRuntime runtime1 = runtime;
     string filePrefix = "";
-    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.j(runtime1, filePrefix, XmlILStorageConverter.NavigatorsToItems(str));
+    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WritePrintableRest(runtime1, filePrefix, XmlILStorageConverter.NavigatorsToItems(str));
   }
 
   /// <summary>
-  /// This is the same recursion as e, using k's wider character set. Example: "Dr. A_B [x]" becomes
+  /// This is the same recursion as WriteAlphanumericRest, using WriteIfPrintable's wider character set. Example: "Dr. A_B [x]" becomes
   /// "Dr. AB x".
   /// </summary>
-  private static void j(
+  private static void WritePrintableRest(
     XmlQueryRuntime runtime,
     string prefisso,
     IList<XPathItem> str)
@@ -178,18 +178,18 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
       XmlQueryRuntime runtime1 = runtime;
       string prefisso1 = prefisso;
       runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out output);
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.k(runtime, XsltFunctions.Substring(XsltConvert.ToString((IList<XPathItem>) str), 1.0, 1.0));
+      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteIfPrintable(runtime, XsltFunctions.Substring(XsltConvert.ToString((IList<XPathItem>) str), 1.0, 1.0));
       string prefisso2 = prefisso1 + runtime.EndRtfConstruction(out output).Value;
       XmlQueryRuntime runtime2 = runtime1;
       tmp2 = XmlQueryItemSequence.CreateOrReuse(tmp2, (XPathItem) XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString((IList<XPathItem>) str), 2.0), 0, runtime));
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.j(runtime2, prefisso2, (IList<XPathItem>) tmp2);
+      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WritePrintableRest(runtime2, prefisso2, (IList<XPathItem>) tmp2);
     }
   }
 
-  private static void k(XmlQueryRuntime runtime, string carattere)
+  private static void WriteIfPrintable(XmlQueryRuntime runtime, string carattere)
   {
     XmlQueryOutput xqyOutput = runtime.Output;
-    // This is a wider set than f's. It also keeps the listed ASCII punctuation. Characters not
+    // This is a wider set than WriteIfAlphanumeric's. It also keeps the listed ASCII punctuation. Characters not
     // listed, such as square brackets, backslash, caret, underscore, backtick, accented letters
     // and line breaks, are dropped.
     if (XsltFunctions.Contains(runtime.TextRtfConstruction(" !\"#$%&\'()*+,-./:;<=>?@{|}~01234568789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz", "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value, carattere))
@@ -198,12 +198,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
 
   /// <summary>
   /// Writes the fixed part of the document header in this order: typeId, templateId, id, code,
-  /// title, effectiveTime, confidentialityCode, languageCode, then hands over to m. The navigators
+  /// title, effectiveTime, confidentialityCode, languageCode, then hands over to WriteSetIdAndVersion. The navigators
   /// read with .Value here must not be null. These are the document id and its generator
   /// description, tipo_di_prescrizione, date, time, offset and confidentiality_code. The rest are
   /// only passed through.
   /// </summary>
-  private static void l(
+  private static void WriteDocumentHeader(
     XmlQueryRuntime runtime,
     XPathNavigator motivo_dettagliato_prescrizione_farmaceutica,
     XPathNavigator tipo_di_prescrizione,
@@ -325,10 +325,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     // never chosen here.
     xqyOutput.WriteStringUnchecked(string.Equals(tipo_di_prescrizione.Value, "prescrizione_farmaceutica") ? codice_LOINC_relativo_alla_prescrizione_farmaceutica.Value : (string.Equals(tipo_di_prescrizione.Value, "prescrizione_specialistica") ? codice_LOINC_relativo_alla_prescrizione_specialistica.Value : (string.Equals(tipo_di_prescrizione.Value, "prescrizione_specialistica_A") ? codice_LOINC_relativo_alla_prescrizione_specialistica.Value : (string.Equals(tipo_di_prescrizione.Value, "prescrizione_di_ricovero") ? codice_LOINC_relativo_alla_prescrizione_di_ricovero.Value : (string.Equals(tipo_di_prescrizione.Value, "prescrizione_riabilitativa") ? codice_LOINC_relativo_alla_prescrizione_riabilitativa.Value : (string.Equals(tipo_di_prescrizione.Value, "prescrizione_presidi_e_ausili") ? codice_LOINC_relativo_a_presidi_e_ausili.Value : (string.Equals(tipo_di_prescrizione.Value, "prescrizione_richiesta_trasporto") ? codice_LOINC_relativo_a_richiesta_trasporto.Value : "")))))));
     xqyOutput.WriteEndAttributeUnchecked();
-    // aw runs while code is still open, so everything it writes lands inside code. The element is
-    // closed only after aw returns. aw takes its arguments in a different order from l's own
+    // WriteDocumentCodeDisplayName runs while code is still open, so everything it writes lands inside code. The element is
+    // closed only after WriteDocumentCodeDisplayName returns. WriteDocumentCodeDisplayName takes its arguments in a different order from WriteDocumentHeader's own
     // parameter list, so values must be matched by name, not position.
-    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.threshold13(runtime, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione);
+    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteDocumentCodeDisplayName(runtime, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione);
     xqyOutput.WriteEndElement();
     xqyOutput.WriteStartElement("p", "title", "urn:hl7-org:v3epre");
     xqyOutput.WriteNamespaceDeclarationUnchecked("", "urn:hl7-org:v3");
@@ -342,7 +342,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     xqyOutput.WriteNamespaceDeclarationUnchecked("xsi", "http://www.w3.org/2001/XMLSchema-instance");
     xqyOutput.WriteStartAttributeUnchecked("value");
     // The parts are joined as given, with no reformatting. Date and time must already be compact,
-    // in the form g and h write, and the offset must not carry its own sign. Example: "YYYYMMDD" +
+    // in the form WriteCompactDate and WriteCompactTime write, and the offset must not carry its own sign. Example: "YYYYMMDD" +
     // "hhmmss" + "+" + "0100" gives "YYYYMMDDhhmmss+0100".
     xqyOutput.WriteStringUnchecked(data_compilazione.Value + ora_compilazione.Value + "+" + offset_rispetto_ora_di_greenwich.Value);
     xqyOutput.WriteEndAttributeUnchecked();
@@ -370,8 +370,8 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
     xqyOutput.WriteStringUnchecked("it-IT");
     xqyOutput.WriteEndAttributeUnchecked();
     xqyOutput.WriteEndElement();
-    // m receives motivo_dettagliato_prescrizione_farmaceutica in addition to the values aw gets.
+    // WriteSetIdAndVersion receives motivo_dettagliato_prescrizione_farmaceutica in addition to the values WriteDocumentCodeDisplayName gets.
     // Its output follows languageCode.
-    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.m(runtime, motivo_dettagliato_prescrizione_farmaceutica, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione);
+    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteSetIdAndVersion(runtime, motivo_dettagliato_prescrizione_farmaceutica, codice_regione_di_convenzione, codice_asl_di_convenzione, nome_regione, id_univoco_del_documento, id_univoco_delle_revisioni, descrizione_generatore_identificativo_impegnativa, catalogo_accertamenti_nome, catalogo_accertamenti_versione, codice_LOINC_relativo_alla_prescrizione_farmaceutica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, OID_HL7_IT_codice_fiscale, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_codeSystem_note_AIFA, tipologia_della_prescrizione_codice, tipologia_della_prescrizione_descrizione, tipologia_della_ricetta_codice, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_amb_dom, urgenza_della_prestazione_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_translation_descrizione, confidentiality_code, data_compilazione, ora_compilazione, offset_rispetto_ora_di_greenwich, medico_codice_regionale_mmg, medico_codice_fiscale, referring_doctor_contratto, code_specializzazione, code_specializzazione_displayname, titolare_codice_fiscale, tipo_impegnativa, sintesi, motivo, DescrizioneDiagnosi, CodDiagnosi, tipo_di_prescrizione);
   }
 }

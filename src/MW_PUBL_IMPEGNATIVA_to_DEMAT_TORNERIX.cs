@@ -2,11 +2,11 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
-    private static void b(XmlQueryRuntime runtime, XPathNavigator mw_publ_impegnativa) {
+    private static void WriteClinicalDocument(XmlQueryRuntime runtime, XPathNavigator mw_publ_impegnativa) {
         const string baseUri = "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl";
         XmlQueryOutput output = runtime.Output;
         // Opens the root element; it is closed by the WriteEndElement at the end of this method,
-        // after l has written the content.
+        // after WriteDocumentHeader has written the content.
         output.WriteStartElement("p", "ClinicalDocument", "urn:hl7-org:v3epre");
         output.WriteNamespaceDeclaration("", "urn:hl7-org:v3");
         output.WriteNamespaceDeclaration("xsi", "http://www.w3.org/2001/XMLSchema-instance");
@@ -180,7 +180,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         XPathNavigator formatVersion = runtime.TextRtfConstruction("0200", baseUri);
 
         // Collects the children named by index 34 under every root element named by index 0, then
-        // lets h render them into a fragment that is passed on to l.
+        // lets WriteCompactTime render them into a fragment that is passed on to WriteDocumentHeader.
         runtime.StartRtfConstruction(baseUri, out output);
         XmlQueryNodeSequence firstSectionNodes = new XmlQueryNodeSequence();
         ElementContentIterator firstRootIterator = default (ElementContentIterator);
@@ -191,10 +191,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             while (firstChildIterator.MoveNext())
                 firstSectionNodes.AddClone(firstChildIterator.Current);
         }
-        h(runtime, firstSectionNodes);
+        WriteCompactTime(runtime, firstSectionNodes);
         XPathNavigator firstSectionFragment = runtime.EndRtfConstruction(out output);
 
-        // Same pattern as above, using children named by index 35 and rendered by g.
+        // Same pattern as above, using children named by index 35 and rendered by WriteCompactDate.
         runtime.StartRtfConstruction(baseUri, out output);
         XmlQueryNodeSequence secondSectionNodes = new XmlQueryNodeSequence();
         ElementContentIterator secondRootIterator = default (ElementContentIterator);
@@ -205,7 +205,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
             while (secondChildIterator.MoveNext())
                 secondSectionNodes.AddClone(secondChildIterator.Current);
         }
-        g(runtime, secondSectionNodes);
+        WriteCompactDate(runtime, secondSectionNodes);
         XPathNavigator secondSectionFragment = runtime.EndRtfConstruction(out output);
 
         XPathNavigator defaultFlag = runtime.TextRtfConstruction("N", baseUri);
@@ -313,11 +313,11 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
         else
             originCodeText = "";
 
-        // l takes all of its values by position, so the order of these arguments must match its
+        // WriteDocumentHeader takes all of its values by position, so the order of these arguments must match its
         // parameter order exactly. Several identifiers are built by concatenation, for example
         // "090" + healthUnitCode, or catalogName + " - " + catalogVersion such as "Catalogo
         // Millewin - 2012".
-        l(
+        WriteDocumentHeader(
             runtime,
             mw_publ_impegnativa,
             prescriptionType,

@@ -27,7 +27,7 @@ namespace OStoX {
             // parameter is added or renamed, edit this declaration, this call and the overload
             // below together. Otherwise one overload will pass a value into the wrong slot of the
             // same type.
-            global::MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.ah(
+            global::MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteAccertamentiEntries(
                 runtime, 
                 contextNode, 
                 codeSystemVersion_catalogo_locale_prestazioni, 
@@ -124,7 +124,7 @@ namespace OStoX {
             // template is applied.
             global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             // classCode goes third, between contextNode and the local-catalogue values. Everything
-            // after it keeps the same positional order as the call to ApplyDocumentTemplate above.
+            // after it keeps the same positional order as the call to WriteAccertamentiEntries above.
             // Moving classCode or any later argument shifts every following value into a
             // neighbouring slot of the same type, and nothing fails at compile time.
             global::MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WritePrestazioneEntries(
