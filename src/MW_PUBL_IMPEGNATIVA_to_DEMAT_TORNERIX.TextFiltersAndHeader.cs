@@ -16,14 +16,12 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   private static void WriteReplaced(XmlQueryRuntime runtime, IList<XPathItem> sString, string sFrom, string sTo)
   {
     XmlQueryOutput output = runtime.Output;
-    XmlQueryItemSequence tmp = (XmlQueryItemSequence) null;
     if (XsltFunctions.Contains(XsltConvert.ToString(sString), sFrom))
     {
       output.WriteString(XsltFunctions.SubstringBefore(XsltConvert.ToString(sString), sFrom));
       output.WriteString(sTo);
-      XmlQueryRuntime runtime1 = runtime;
-      tmp = XmlQueryItemSequence.CreateOrReuse(tmp, (XPathItem) XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 0, runtime));
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteReplaced(runtime1, (IList<XPathItem>) tmp, sFrom, sTo);
+      XmlQueryItemSequence rest = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.SubstringAfter(XsltConvert.ToString(sString), sFrom), 0, runtime));
+      WriteReplaced(runtime, rest, sFrom, sTo);
     }
     else
       output.WriteString(XsltConvert.ToString(sString));
@@ -35,11 +33,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   private static void WriteAlphanumeric(XmlQueryRuntime runtime, XPathNavigator str)
   {
     XmlQueryOutput output = runtime.Output;
-    XmlQueryRuntime runtime1 = runtime;
-    string filePrefix = "";
-    XmlQueryNodeSequence tmp = (XmlQueryNodeSequence) null;
-    tmp = XmlQueryNodeSequence.CreateOrReuse(tmp, str);
-    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteAlphanumericRest(runtime1, filePrefix, (IList<XPathItem>) tmp);
+    WriteAlphanumericRest(runtime, "", XmlQueryNodeSequence.CreateOrReuse(null, str));
   }
 
   /// <summary>
@@ -51,30 +45,25 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   {
     XmlQueryOutput output = runtime.Output;
     XsltLibrary xsltFunctions = runtime.XsltFunctions;
-    double num1 = 0.0;
-    IList<XPathItem> left1 = str;
-    XmlQueryItemSequence tmp1 = (XmlQueryItemSequence) null;
-    tmp1 = XmlQueryItemSequence.CreateOrReuse(tmp1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
-    XmlQueryItemSequence tmp2 = (XmlQueryItemSequence) null;
+    double equals = 0.0;
+    XmlQueryItemSequence empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
     // XPath "=" against "" is true once str's string value is empty. That ends the recursion and
     // writes the accumulated prefix once. Each call strips one character, so a text of n
     // characters takes n+1 calls, with the stack n frames deep.
-    if (xsltFunctions.EqualityOperator(num1, left1, (IList<XPathItem>) tmp1))
+    if (xsltFunctions.EqualityOperator(equals, str, empty))
     {
       output.WriteString(prefisso);
     }
     else
     {
-      XmlQueryRuntime runtime1 = runtime;
-      string prefisso1 = prefisso;
       // Output is redirected into a temporary text fragment, so WriteIfAlphanumeric's write is captured as a string
       // and does not go into the document. EndRtfConstruction below restores the real output.
       // Nothing reaches the document until the remainder is empty.
       runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out output);
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteIfAlphanumeric(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
-      string prefisso2 = prefisso1 + runtime.EndRtfConstruction(out output).Value;
-      tmp2 = XmlQueryItemSequence.CreateOrReuse(tmp2, (XPathItem) XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 0, runtime));
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteAlphanumericRest(runtime1, prefisso2, (IList<XPathItem>) tmp2);
+      WriteIfAlphanumeric(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
+      string prefisso2 = prefisso + runtime.EndRtfConstruction(out output).Value;
+      XmlQueryItemSequence rest = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 0, runtime));
+      WriteAlphanumericRest(runtime, prefisso2, rest);
     }
   }
 
@@ -94,24 +83,16 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   /// </summary>
   private static void WriteCompactDate(XmlQueryRuntime runtime, IList<XPathNavigator> data_mw)
   {
-    XmlQueryOutput xqyOutput = runtime.Output;
-    int index = -1;
-    ++index;
+    XmlQueryOutput output = runtime.Output;
+    string date = data_mw.Count > 0 ? data_mw[0].Value : "";
     // A missing node and empty text are treated alike: nothing is written, so the caller gets an
     // empty string rather than partial digits.
-    if ((index >= data_mw.Count ? "" : data_mw[index].Value).Length <= 0)
+    if (date.Length <= 0)
       return;
-    XmlQueryOutput output = xqyOutput;
-    int num1 = -1;
-    ++num1;
-    string local = XsltFunctions.Substring(num1 >= data_mw.Count ? "" : data_mw[num1].Value, 1.0, 4.0);
-    int num2 = -1;
-    ++num2;
-    string local1 = XsltFunctions.Substring(num2 >= data_mw.Count ? "" : data_mw[num2].Value, 6.0, 2.0);
-    int num3 = -1;
-    ++num3;
-    string str = XsltFunctions.Substring(num3 >= data_mw.Count ? "" : data_mw[num3].Value, 9.0, 2.0);
-    output.WriteStringUnchecked(local + local1 + str);
+    string year = XsltFunctions.Substring(date, 1.0, 4.0);
+    string month = XsltFunctions.Substring(date, 6.0, 2.0);
+    string day = XsltFunctions.Substring(date, 9.0, 2.0);
+    output.WriteStringUnchecked(year + month + day);
   }
 
   /// <summary>
@@ -122,22 +103,14 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   /// </summary>
   private static void WriteCompactTime(XmlQueryRuntime runtime, IList<XPathNavigator> ora_mw)
   {
-    XmlQueryOutput xqyOutput = runtime.Output;
-    int index = -1;
-    ++index;
-    if ((index >= ora_mw.Count ? "" : ora_mw[index].Value).Length <= 0)
+    XmlQueryOutput output = runtime.Output;
+    string time = ora_mw.Count > 0 ? ora_mw[0].Value : "";
+    if (time.Length <= 0)
       return;
-    XmlQueryOutput output = xqyOutput;
-    int num1 = -1;
-    ++num1;
-    string local = XsltFunctions.Substring(num1 >= ora_mw.Count ? "" : ora_mw[num1].Value, 1.0, 2.0);
-    int num2 = -1;
-    ++num2;
-    string local1 = XsltFunctions.Substring(num2 >= ora_mw.Count ? "" : ora_mw[num2].Value, 4.0, 2.0);
-    int num3 = -1;
-    ++num3;
-    string str = XsltFunctions.Substring(num3 >= ora_mw.Count ? "" : ora_mw[num3].Value, 7.0, 2.0);
-    output.WriteStringUnchecked(local + local1 + str);
+    string hours = XsltFunctions.Substring(time, 1.0, 2.0);
+    string minutes = XsltFunctions.Substring(time, 4.0, 2.0);
+    string seconds = XsltFunctions.Substring(time, 7.0, 2.0);
+    output.WriteStringUnchecked(hours + minutes + seconds);
   }
 
   /// <summary>
@@ -148,9 +121,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   private static void WritePrintable(XmlQueryRuntime runtime, IList<XPathNavigator> str)
   {
     XmlQueryOutput output = runtime.Output;
-    XmlQueryRuntime runtime1 = runtime;
-    string filePrefix = "";
-    MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WritePrintableRest(runtime1, filePrefix, XmlILStorageConverter.NavigatorsToItems(str));
+    WritePrintableRest(runtime, "", XmlILStorageConverter.NavigatorsToItems(str));
   }
 
   /// <summary>
@@ -164,25 +135,19 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
   {
     XmlQueryOutput output = runtime.Output;
     XsltLibrary xsltFunctions = runtime.XsltFunctions;
-    double num1 = 0.0;
-    IList<XPathItem> left1 = str;
-    XmlQueryItemSequence tmp1 = (XmlQueryItemSequence) null;
-    tmp1 = XmlQueryItemSequence.CreateOrReuse(tmp1, (XPathItem) XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
-    XmlQueryItemSequence tmp2 = (XmlQueryItemSequence) null;
-    if (xsltFunctions.EqualityOperator(num1, left1, (IList<XPathItem>) tmp1))
+    double equals = 0.0;
+    XmlQueryItemSequence empty = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
+    if (xsltFunctions.EqualityOperator(equals, str, empty))
     {
       output.WriteString(prefisso);
     }
     else
     {
-      XmlQueryRuntime runtime1 = runtime;
-      string prefisso1 = prefisso;
       runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out output);
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WriteIfPrintable(runtime, XsltFunctions.Substring(XsltConvert.ToString((IList<XPathItem>) str), 1.0, 1.0));
-      string prefisso2 = prefisso1 + runtime.EndRtfConstruction(out output).Value;
-      XmlQueryRuntime runtime2 = runtime1;
-      tmp2 = XmlQueryItemSequence.CreateOrReuse(tmp2, (XPathItem) XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString((IList<XPathItem>) str), 2.0), 0, runtime));
-      MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.WritePrintableRest(runtime2, prefisso2, (IList<XPathItem>) tmp2);
+      WriteIfPrintable(runtime, XsltFunctions.Substring(XsltConvert.ToString(str), 1.0, 1.0));
+      string prefisso2 = prefisso + runtime.EndRtfConstruction(out output).Value;
+      XmlQueryItemSequence rest = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(XsltFunctions.Substring(XsltConvert.ToString(str), 2.0), 0, runtime));
+      WritePrintableRest(runtime, prefisso2, rest);
     }
   }
 
