@@ -45,7 +45,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
 
 
         XmlQueryOutput output = runtime.Output;
-        int xsltver = 0;
+        int position = 0;
 
         // Each matching child of the input is scanned, and each matching child inside it is one
         // prescribed service. If either level is empty, nothing is written and WriteDiagnosisAndAccessTemplate is never called.
@@ -70,10 +70,10 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX
                 // every outer element rather than restarting. Three services under the first outer
                 // element and two under the second give 1, 2, 3, 4, 5, never 1, 2, 3, 1, 2. This
                 // keeps each reference value unique within the document.
-                xsltver = (xsltver + 1);
+                position = (position + 1);
                 // The integer goes through a double before becoming a string, as XPath numbers do.
                 // Whole values still print without a decimal part, so 3 becomes "3".
-                System.Xml.XPath.XPathNavigator tmpRVar0 = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(xsltver)), "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNA" +
+                System.Xml.XPath.XPathNavigator tmpRVar0 = runtime.TextRtfConstruction(System.Xml.Xsl.Runtime.XsltConvert.ToString(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(position)), "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNA" +
                     "TIVA_to_DEMAT_TORNERIX.xsl");
                 // This builds the per-service reference id written into originalText, for example
                 // "prest_4" for the fourth service. It is also passed on to WriteDiagnosisAndAccessTemplate, so the later step

@@ -45,10 +45,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 output.StartElementContentUnchecked();
                 output.WriteStartElementUnchecked("p", "code", "urn:hl7-org:v3epre");
                 output.WriteStartAttributeUnchecked("code");
-                // These are aliases of output and runtime. The code attribute stays open while the
-                // lookup below runs, and the lookup writes nothing.
-                System.Xml.Xsl.Runtime.XmlQueryOutput codeOutput = output;
-                System.Xml.Xsl.Runtime.XmlQueryRuntime codeRuntime = runtime;
+                // The code attribute stays open during the lookup below, which writes nothing.
                 string codeCheck = "";
                 // Takes the value of the first grandchild found. A parent without that child is
                 // skipped, so the match may come from a later parent.
@@ -82,7 +79,7 @@ public static partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
                 
                 // TextRtfConstruction wraps the string in a text fragment, and .Value returns that
                 // same text as the attribute value.
-                codeOutput.WriteStringUnchecked(codeRuntime.TextRtfConstruction(codeValue, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
+                output.WriteStringUnchecked(runtime.TextRtfConstruction(codeValue, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("codeSystem");
                 // The code system, name and version are the same on every entry. Only the code

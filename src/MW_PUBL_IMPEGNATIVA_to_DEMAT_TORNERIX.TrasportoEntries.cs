@@ -60,8 +60,6 @@
                     // The code attribute stays open while the item children are scanned below. The
                     // scan only reads the input, so nothing else is written into the open
                     // attribute.
-                    XmlQueryOutput codeOutput = output;
-                    XmlQueryRuntime codeRuntime = runtime;
                     // Takes the code from the first item child (name 78) that has a code child
                     // (name 79). Item children without one are skipped, and later codes in the
                     // same list are ignored.
@@ -93,7 +91,7 @@
                     }
                     // Wrapping the string as a text fragment and reading its Value back gives the
                     // same text. The second argument is only the base URI of the fragment.
-                    codeOutput.WriteStringUnchecked(codeRuntime.TextRtfConstruction(codeValue, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
+                    output.WriteStringUnchecked(runtime.TextRtfConstruction(codeValue, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl").Value);
                     output.WriteEndAttributeUnchecked();
                     output.WriteStartAttributeUnchecked("codeSystem");
                     output.WriteStringUnchecked(OID_HL7_IT_codeSystem_catalogo_locale_prestazioni.Value);
