@@ -7,7 +7,7 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 	
 	/// <summary>
 	/// This writes one entry for every drug line under contextNode. Each entry holds the product
-	/// code, equivalence group, substitutability class, quantity, note and exemption, and the rest
+	/// code, equivalence group, substitutability class, quantity, note and problem code, and the rest
 	/// of the entry is left to WriteFarmacoRelationships. The many parameters are only passed through to WriteFarmacoRelationships, except the
 	/// two notes, the prescription type and the diagnosis fields.
 	/// </summary>
@@ -45,13 +45,13 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 		XPathNavigator quantityIdAttribute = null;
 		ElementContentIterator quantityValueIterator = default(ElementContentIterator);
 		XmlQueryNodeSequence noteSequence = null;
-		XPathNavigator exemptionIdAttribute = null;
-		XPathNavigator exemptionParent = null;
-		XPathNavigator exemptionGrandParent = null;
-		ElementContentIterator exemptionSectionIterator = default(ElementContentIterator);
-		ElementContentIterator exemptionItemIterator = default(ElementContentIterator);
-		XPathNavigator exemptionItemIdAttribute = null;
-		ElementContentIterator exemptionValueIterator = default(ElementContentIterator);
+		XPathNavigator problemIdAttribute = null;
+		XPathNavigator problemParent = null;
+		XPathNavigator problemGrandParent = null;
+		ElementContentIterator problemSectionIterator = default(ElementContentIterator);
+		ElementContentIterator problemItemIterator = default(ElementContentIterator);
+		XPathNavigator problemItemIdAttribute = null;
+		ElementContentIterator problemValueIterator = default(ElementContentIterator);
 		XmlQueryOutput output = runtime.Output;
 		int itemCount = 0;
 		// Outer loop over groups under the context node, inner loop over each drug line in a
@@ -250,34 +250,34 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				noteSequence = XmlQueryNodeSequence.CreateOrReuse(noteSequence, normalizedNoteRtf);
 				WriteReplaced(runtime, noteSequence, "X", "");
 				XPathNavigator noteCodeRtf = runtime.EndRtfConstruction(out output);
-				exemptionIdAttribute = SyncToNavigator(exemptionIdAttribute, itemIterator.Current);
-				// The exemption is found the same way as the quantity. The line's own id attribute
-				// is matched against exemption items under its grandparent, and the first match
+				problemIdAttribute = SyncToNavigator(problemIdAttribute, itemIterator.Current);
+				// The problem code is found the same way as the quantity. The line's own id attribute
+				// is matched against problem items under its grandparent, and the first match
 				// with a value wins.
-				XPathNavigator exemptionIdRtf = runtime.TextRtfConstruction(!exemptionIdAttribute.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1)) ? "" : exemptionIdAttribute.Value, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
-				string exemption = "";
-				exemptionParent = SyncToNavigator(exemptionParent, itemIterator.Current);
-				if (exemptionParent.MoveToParent()) {
-					exemptionGrandParent = SyncToNavigator(exemptionGrandParent, exemptionParent);
-					if (exemptionGrandParent.MoveToParent()) {
-						bool exemptionFound = false;
-						exemptionSectionIterator.Create(exemptionGrandParent, runtime.GetAtomizedName(25), runtime.GetAtomizedName(1));
-						while (!exemptionFound && exemptionSectionIterator.MoveNext()) {
-							exemptionItemIterator.Create(exemptionSectionIterator.Current, runtime.GetAtomizedName(26), runtime.GetAtomizedName(1));
-							while (!exemptionFound && exemptionItemIterator.MoveNext()) {
-								exemptionItemIdAttribute = SyncToNavigator(exemptionItemIdAttribute, exemptionItemIterator.Current);
-								if (exemptionItemIdAttribute.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1)) && string.Equals(exemptionItemIdAttribute.Value, exemptionIdRtf.Value)) {
-									exemptionValueIterator.Create(exemptionItemIterator.Current, runtime.GetAtomizedName(27), runtime.GetAtomizedName(1));
-									exemptionFound = exemptionValueIterator.MoveNext();
+				XPathNavigator problemIdRtf = runtime.TextRtfConstruction(!problemIdAttribute.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1)) ? "" : problemIdAttribute.Value, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+				string problem = "";
+				problemParent = SyncToNavigator(problemParent, itemIterator.Current);
+				if (problemParent.MoveToParent()) {
+					problemGrandParent = SyncToNavigator(problemGrandParent, problemParent);
+					if (problemGrandParent.MoveToParent()) {
+						bool problemFound = false;
+						problemSectionIterator.Create(problemGrandParent, runtime.GetAtomizedName(25), runtime.GetAtomizedName(1));
+						while (!problemFound && problemSectionIterator.MoveNext()) {
+							problemItemIterator.Create(problemSectionIterator.Current, runtime.GetAtomizedName(26), runtime.GetAtomizedName(1));
+							while (!problemFound && problemItemIterator.MoveNext()) {
+								problemItemIdAttribute = SyncToNavigator(problemItemIdAttribute, problemItemIterator.Current);
+								if (problemItemIdAttribute.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1)) && string.Equals(problemItemIdAttribute.Value, problemIdRtf.Value)) {
+									problemValueIterator.Create(problemItemIterator.Current, runtime.GetAtomizedName(27), runtime.GetAtomizedName(1));
+									problemFound = problemValueIterator.MoveNext();
 								}
 							}
 						}
-						if (exemptionFound) {
-							exemption = exemptionValueIterator.Current.Value;
+						if (problemFound) {
+							problem = problemValueIterator.Current.Value;
 						}
 					}
 				}
-				XPathNavigator exemptionRtf = runtime.TextRtfConstruction(exemption, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+				XPathNavigator problemRtf = runtime.TextRtfConstruction(problem, "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
 				// This element has no matching end element here. It and substanceAdministration
 				// are still open when WriteFarmacoRelationships is called, so WriteFarmacoRelationships writes inside the
 				// substanceAdministration. The two final WriteEndElement calls close both elements
@@ -440,7 +440,7 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				output.WriteEndElementUnchecked("p", "supply", "urn:hl7-org:v3epre");
 				output.WriteEndElementUnchecked("p", "entryRelationship", "urn:hl7-org:v3epre");
 				// The diagnosis code passed on is "799.9" for every line.
-				XPathNavigator diagnosisCodeRtf = runtime.TextRtfConstruction(exemptionRtf.Value.Length <= 0 ? "799.9" : "799.9", "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
+				XPathNavigator diagnosisCodeRtf = runtime.TextRtfConstruction(problemRtf.Value.Length <= 0 ? "799.9" : "799.9", "file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl");
 				runtime.StartRtfConstruction("file:///c:/My_Projects_GIT/MilleCommons/Eu.Teltaza.MilleCommons.Utility/Sources/MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX.xsl", out output);
 				if (noteCodeRtf.Value.Length > 0) {
 					// Keeps the last three characters of the note code, left-padded with zeros.
@@ -454,7 +454,7 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				// The remaining fields and every document-level parameter are handed on to WriteFarmacoRelationships. The
 				// padded note is built just before and closed inline as an argument. Its output
 				// must end before WriteFarmacoRelationships writes, because EndRtfConstruction restores the main output.
-				WriteFarmacoRelationships(runtime, diagnosisCodeRtf, exemptionRtf, exemptionIdRtf, runtime.EndRtfConstruction(out output), noteCodeRtf, normalizedNoteRtf, noteRtf, position, quantityRtf, prescriptionIdRtf, equivalenceGroupRtf, substitutabilityRtf, brandedRtf, atcCodeRtf, drugNameRtf, displayNameRtf, aicCodeRtf, referenceRtf, positionRtf, codesystem_esenzione, codice_esenzione, codice_nazionale_esenzione, codice_regionale_esenzione, otto_per_regione, descrizione_mw_esenzione, codice_mw_esenzione, riquadro_numero_esenzione, barcode, assistito_regione, tipo_di_prescrizione, CodDiagnosi, DescrizioneDiagnosi, motivo, sintesi, tipo_impegnativa, titolare_codice_fiscale, code_specializzazione_displayname, code_specializzazione, referring_doctor_contratto, medico_codice_fiscale, medico_codice_regionale_mmg, offset_rispetto_ora_di_greenwich, ora_compilazione, data_compilazione, confidentiality_code, urgenza_della_prestazione_translation_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_codice, tipologia_della_ricetta_amb_dom, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_codice, tipologia_della_prescrizione_descrizione, tipologia_della_prescrizione_codice, OID_HL7_IT_codeSystem_note_AIFA, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codice_fiscale, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_farmaceutica, catalogo_accertamenti_versione, catalogo_accertamenti_nome, descrizione_generatore_identificativo_impegnativa, id_univoco_delle_revisioni, id_univoco_del_documento, nome_regione, codice_asl_di_convenzione, codice_regione_di_convenzione, assistito_provincia, assistito_asl, nota_cuf_1, nota_cuf_2);
+				WriteFarmacoRelationships(runtime, diagnosisCodeRtf, problemRtf, problemIdRtf, runtime.EndRtfConstruction(out output), noteCodeRtf, normalizedNoteRtf, noteRtf, position, quantityRtf, prescriptionIdRtf, equivalenceGroupRtf, substitutabilityRtf, brandedRtf, atcCodeRtf, drugNameRtf, displayNameRtf, aicCodeRtf, referenceRtf, positionRtf, codesystem_esenzione, codice_esenzione, codice_nazionale_esenzione, codice_regionale_esenzione, otto_per_regione, descrizione_mw_esenzione, codice_mw_esenzione, riquadro_numero_esenzione, barcode, assistito_regione, tipo_di_prescrizione, CodDiagnosi, DescrizioneDiagnosi, motivo, sintesi, tipo_impegnativa, titolare_codice_fiscale, code_specializzazione_displayname, code_specializzazione, referring_doctor_contratto, medico_codice_fiscale, medico_codice_regionale_mmg, offset_rispetto_ora_di_greenwich, ora_compilazione, data_compilazione, confidentiality_code, urgenza_della_prestazione_translation_descrizione, urgenza_della_prestazione_translation_codice, urgenza_della_prestazione_descrizione, urgenza_della_prestazione_codice, tipologia_della_ricetta_amb_dom, tipologia_della_ricetta_descrizione, tipologia_della_ricetta_codice, tipologia_della_prescrizione_descrizione, tipologia_della_prescrizione_codice, OID_HL7_IT_codeSystem_note_AIFA, identificativo_organizzazione_incaricata_della_custodia_del_documento_originale, OID_HL7_IT_organizzazione_incaricata_della_custodia_del_documento_originale, codeSystemVersion_catalogo_locale_prestazioni_presidi_e_ausili, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_presidi_e_ausili, codeSystemVersion_catalogo_locale_prestazioni_richiesta_trasporto, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_richiesta_trasporto, codeSystemVersion_catalogo_locale_prestazioni_di_ricovero, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_di_ricovero, codeSystemVersion_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_riabilitative, OID_HL7_IT_codeSystem_catalogo_locale_prestazioni_specialistiche, codeSystemVersion_catalogo_prestazioni_specialistiche, OID_HL7_IT_codeSystem_catalogo_mw_prestazioni_specialistiche, OID_HL7_IT_codeSystem_esenzioni_regionali, OID_HL7_IT_codice_regionale_mmg, OID_HL7_IT_codice_fiscale, descrizione_del_codice_LOINC_relativo_a_section_Prescrizioni, codice_LOINC_relativo_a_section_Prescrizioni, descrizione_del_codice_LOINC_relativo_a_section_Esenzioni, codice_LOINC_relativo_a_section_Esenzioni, descrizione_del_codice_LOINC_relativo_a_richiesta_trasporto, codice_LOINC_relativo_a_richiesta_trasporto, descrizione_del_codice_LOINC_relativo_a_presidi_e_ausili, codice_LOINC_relativo_a_presidi_e_ausili, descrizione_del_codice_LOINC_relativo_alla_prescrizione_riabilitativa, codice_LOINC_relativo_alla_prescrizione_riabilitativa, descrizione_del_codice_LOINC_relativo_alla_prescrizione_di_ricovero, codice_LOINC_relativo_alla_prescrizione_di_ricovero, descrizione_del_codice_LOINC_relativo_alla_prescrizione_specialistica, codice_LOINC_relativo_alla_prescrizione_specialistica, descrizione_del_codice_LOINC_relativo_alla_prescrizione_farmaceutica, codice_LOINC_relativo_alla_prescrizione_farmaceutica, catalogo_accertamenti_versione, catalogo_accertamenti_nome, descrizione_generatore_identificativo_impegnativa, id_univoco_delle_revisioni, id_univoco_del_documento, nome_regione, codice_asl_di_convenzione, codice_regione_di_convenzione, assistito_provincia, assistito_asl, nota_cuf_1, nota_cuf_2);
 				// These close the substanceAdministration and the entry opened for this line.
 				output.WriteEndElement();
 				output.WriteEndElement();
