@@ -78,11 +78,9 @@ static public partial class MW_PUBL_IMPEGNATIVA_to_DEMAT_TORNERIX {
 				// The same sequence object is reused on every line. Its contents are replaced each
 				// time, never kept from the previous line.
 				descriptionSequence = XmlQueryNodeSequence.CreateOrReuse(descriptionSequence);
-				XmlQueryNodeSequence descriptionBuilder = descriptionSequence;
 				descriptionIterator.Create(itemIterator.Current, runtime.GetAtomizedName(71), runtime.GetAtomizedName(1));
 				while (descriptionIterator.MoveNext()) {
-					descriptionBuilder.AddClone(descriptionIterator.Current);
-					descriptionBuilder = descriptionSequence;
+					descriptionSequence.AddClone(descriptionIterator.Current);
 				}
 				// The display name is whatever WritePrintable writes for every description element of the line.
 				// The plain drug name below uses only the first description's text.
